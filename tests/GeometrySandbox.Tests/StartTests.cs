@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+using GeometrySandbox.Controls;
+using Xunit;
+
+namespace GeometrySandbox.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void MainFormRunsWithItsCanvasHoldingAWorkspace()
+        {
+            GSMainForm form = new GSMainForm();
+            GeometryCanvas canvas = null;
+            form.Shown += delegate
+            {
+                canvas = (GeometryCanvas)form.Controls.Find("geometryCanvas1", true)[0];
+                form.Close();
+            };
+            Application.Run(form);
+
+            Assert.Equal("Geometry Sandbox (September 2009 Version)", form.Text);
+            Assert.NotNull(canvas.Workspace);
+        }
+    }
+}
