@@ -296,8 +296,15 @@ namespace GeometrySandbox
 				else
 					return;
 			}
+			Workspace opened = Workspace.FromFile(name);
+			if (null == opened)
+			{
+				MessageBox.Show(this, string.Format("\"{0}\" is not a Geometry Sandbox workspace.", name), Text,
+					MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
 			cbAllObjs.Items.Clear();
-			geometryCanvas1.Workspace = Workspace.FromFile(name);
+			geometryCanvas1.Workspace = opened;
 			geometryCanvas1.Workspace = geometryCanvas1.Workspace;
 			AddAndUpdate(null);
 		}

@@ -115,8 +115,19 @@ namespace GeometrySandbox
                 // [0,10]×[0,10] gives center (5,5) and half-sides (5,0) and (0,5).
                 Rectangle2D r = new Rectangle2D(new Vector2D((maxX - minX) / 2 + minX, (maxY - minY) / 2 + minY), new Vector2D((maxX - minX) / 2, 0), new Vector2D(0, (maxY - minY) / 2));
                 List<Vector2D> intersections = r.LineIntersections(m_line);
+                // A line that the viewport does not show meets fewer than two of its edges and is
+                // not drawn.
+                if (intersections.Count < 2)
+                {
+                    p.Dispose();
+                    return;
+                }
                 p1 = intersections[0];
                 p2 = intersections[1];
+                // A line through one corner meets both edges there, so the last point is the
+                // other end.
+                if (p1.Equals(p2))
+                    p2 = intersections[intersections.Count - 1];
                 // When four intersection points come back, the first and third are used as
                 // endpoints.
                 if (4 == intersections.Count)

@@ -2,6 +2,9 @@ using System.Windows.Forms;
 using GeometrySandbox.Controls;
 using Xunit;
 
+// Mono's Windows Forms runs on one thread at a time, so the tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GeometrySandbox.Tests
 {
     public class StartTests

@@ -205,7 +205,7 @@ namespace GeometrySandbox.Controls
                 (x / Width) * m_ws.ViewportWidth + m_ws.ViewportMinX,
                 ((Height - y) / Height) * m_ws.ViewportHeight + m_ws.ViewportMinY
                 );
-            if (SnapToGrid)
+            if (snapToGrid)
             {
                 coord.X = (float)Math.Round((double)(coord.X * m_grid)) / m_grid;
                 coord.Y = (float)Math.Round((double)(coord.Y * m_grid)) / m_grid;

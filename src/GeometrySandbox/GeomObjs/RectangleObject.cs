@@ -57,7 +57,7 @@ namespace GeometrySandbox.GeomObjs
 
         public override void WriteBlock(System.IO.BinaryWriter bw)
         {
-            int block_size = 16 + this.Name.Length + 12;
+            int block_size = 16 + this.Name.Length + 28;
             bw.Write(block_size);
             bw.Write(System.Text.Encoding.ASCII.GetBytes("GSB_RECT"));
             bw.Write(this.Name.Length);
