@@ -69,7 +69,7 @@ namespace TELSABEX
         /// <summary>
         /// A*x + B*y + C at the point: zero on the line, its sign telling the side.
         /// </summary>
-        private float Evaluate(Vector2D pt)
+        public float Evaluate(Vector2D pt)
         {
             return m_a * pt.X + m_b * pt.Y + m_c;
         }

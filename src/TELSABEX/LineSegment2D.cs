@@ -79,8 +79,8 @@ namespace TELSABEX
         /// </summary>
         public bool Intersects(GeneralLine2D line, ref Vector2D pt)
         {
-            float d1 = line.A * m_pt1.X + line.B * m_pt1.Y + line.C;
-            float d2 = line.A * m_pt2.X + line.B * m_pt2.Y + line.C;
+            float d1 = line.Evaluate(m_pt1);
+            float d2 = line.Evaluate(m_pt2);
             if ((d1 > 0 && d2 > 0) || (d1 < 0 && d2 < 0) || line.IsDegenerate)
             {
                 return false;
