@@ -347,7 +347,7 @@ namespace GeometrySandbox
 			if (Keys.Escape == e.KeyCode)
 			{
 				m_drawer = null;
-				Refresh();
+				geometryCanvas1.Refresh();
 			}
 		}
 		#endregion
