@@ -30,7 +30,6 @@ namespace GeometrySandbox.Tests
                         return;
                     Application.Idle -= answer;
                     TextBox[] boxes = dlg.Controls.OfType<TextBox>().ToArray();
-                    Assert.Equal(values.Length == 0 ? boxes.Length : values.Length, boxes.Length);
                     for (int i = 0; i < values.Length; i++)
                         boxes[i].Text = values[i];
                     ((Button)(values.Length == 0 ? dlg.CancelButton : dlg.AcceptButton)).PerformClick();

@@ -5,7 +5,6 @@
  * its object from Value.
  */
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace GeometrySandbox.Forms
