@@ -32,11 +32,6 @@ namespace TELSABEX
             return a.X * b.Y - a.Y * b.X;
         }
 
-        private static float Dot(Vector2D a, Vector2D b)
-        {
-            return a.X * b.X + a.Y * b.Y;
-        }
-
         /// <summary>
         /// Writes each segment as start + fraction * direction and solves for both fractions; the
         /// segments meet when both lie in [0, 1]. Collinear segments meet where their fraction
@@ -54,8 +49,8 @@ namespace TELSABEX
                 {
                     return false;
                 }
-                float t0 = Dot(toOther, dir) / dir.LengthSquared;
-                float t1 = t0 + Dot(otherDir, dir) / dir.LengthSquared;
+                float t0 = Vector2D.Dot(toOther, dir) / dir.LengthSquared;
+                float t1 = t0 + Vector2D.Dot(otherDir, dir) / dir.LengthSquared;
                 if (System.Math.Max(t0, t1) < 0 || System.Math.Min(t0, t1) > 1)
                 {
                     return false;
@@ -96,7 +91,7 @@ namespace TELSABEX
         public float DistanceU(Vector2D pt)
         {
             Vector2D dir = m_pt2 - m_pt1;
-            float t = (0 == dir.LengthSquared) ? 0 : Dot(pt - m_pt1, dir) / dir.LengthSquared;
+            float t = (0 == dir.LengthSquared) ? 0 : Vector2D.Dot(pt - m_pt1, dir) / dir.LengthSquared;
             t = System.Math.Max(0, System.Math.Min(1, t));
             return (pt - (m_pt1 + dir * t)).Length;
         }

@@ -55,7 +55,12 @@ namespace TELSABEX
         /// </summary>
         public static Vector2D Project(Vector2D a, Vector2D b)
         {
-            return b * ((a.X * b.X + a.Y * b.Y) / b.LengthSquared);
+            return b * (Dot(a, b) / b.LengthSquared);
+        }
+
+        public static float Dot(Vector2D a, Vector2D b)
+        {
+            return a.X * b.X + a.Y * b.Y;
         }
 
         public bool Equals(Vector2D other)
