@@ -255,6 +255,9 @@ namespace GeometrySandbox
 
 		private void lbRelationships_DrawItem(object sender, DrawItemEventArgs e)
 		{
+			if ((e.Index < 0) || (e.Index >= geometryCanvas1.Workspace.AllObjects.Count) || (-1 == cbAllObjs.SelectedIndex))
+				return;
+
 			Brush colorBrush = null;
 			string strFmt = ObjectRelationships.GetString(
 				geometryCanvas1.Workspace.AllObjects[cbAllObjs.SelectedIndex],
@@ -296,7 +299,15 @@ namespace GeometrySandbox
 				else
 					return;
 			}
-			Workspace opened = Workspace.FromFile(name);
+			// A damaged file is not a workspace either: it ends early, has a bad name or an unknown kind.
+			Workspace opened = null;
+			try
+			{
+				opened = Workspace.FromFile(name);
+			}
+			catch (EndOfStreamException) { }
+			catch (InvalidDataException) { }
+			catch (NotImplementedException) { }
 			if (null == opened)
 			{
 				MessageBox.Show(this, string.Format("\"{0}\" is not a Geometry Sandbox workspace.", name), Text,

@@ -204,7 +204,8 @@ namespace GeometrySandbox
             {
                 float rad1pRad2 = ((CircleObject)one).Circle.Radius + ((CircleObject)two).Circle.Radius;
                 float dist = (((CircleObject)one).Circle.Center - ((CircleObject)two).Circle.Center).Length;
-                if (rad1pRad2 == dist)
+                // Both lengths are rounded floats, so circles that touch differ by a rounding error.
+                if (Math.Abs(rad1pRad2 - dist) <= rad1pRad2 * 1e-6f)
                 {
                     return ret + "Circles lie tangent to each other (intersection at a single point)";
                 }

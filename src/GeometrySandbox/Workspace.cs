@@ -93,9 +93,10 @@ namespace GeometrySandbox
                 return null;
             }
 
-            Workspace ret = FromStream(fs);
-            fs.Close();
-            return ret;
+            using (fs)
+            {
+                return FromStream(fs);
+            }
         }
 
         public static Workspace FromStream(Stream s)

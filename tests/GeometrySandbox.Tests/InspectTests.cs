@@ -1,4 +1,6 @@
 using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
 using GeometrySandbox.GeomObjs;
 using TELSABEX;
 using Xunit;
@@ -21,6 +23,21 @@ namespace GeometrySandbox.Tests
         static string Relation(GeometryObject one, GeometryObject two)
         {
             return ObjectRelationships.GetString(one, two).Substring(two.Name.Length + 2);
+        }
+
+        [Fact]
+        public void EmptyRelationshipListDrawsItsFocusWithNoItem()
+        {
+            using (GSMainForm form = new GSMainForm())
+            using (Bitmap bmp = new Bitmap(100, 30))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                form.Show();
+                ListBox list = (ListBox)form.Controls.Find("lbRelationships", true)[0];
+                // Windows draws the focus of an empty list box as item -1.
+                typeof(ListBox).GetMethod("OnDrawItem", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list,
+                    new object[] { new DrawItemEventArgs(g, list.Font, new Rectangle(0, 0, 100, 30), -1, DrawItemState.Focus) });
+            }
         }
 
         [Fact]

@@ -1,7 +1,10 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using GeometrySandbox.Controls;
 using GeometrySandbox.GeomObjs;
 using TELSABEX;
 using Xunit;
@@ -10,6 +13,16 @@ namespace GeometrySandbox.Tests
 {
     public class WorkspaceTests
     {
+        static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in Descendants(c))
+                    yield return d;
+            }
+        }
+
         [Fact]
         public void NewObjectsTakeTheFirstFreeNameAndColourUntilRemovedOrCleared()
         {
@@ -70,6 +83,56 @@ namespace GeometrySandbox.Tests
                 Assert.Equal(3, ((CircleObject)opened.AllObjects[2]).Circle.Radius);
                 Assert.Equal(((RectangleObject)ws.AllObjects[3]).Rectangle, ((RectangleObject)opened.AllObjects[3]).Rectangle);
                 Assert.Equal(new Vector2D(4, 0), ((TriangleObject)opened.AllObjects[4]).Triangle.Pt2);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        // A block that ends before its name, one with no name and one of an unknown kind.
+        [Theory]
+        [InlineData("EDAT\u001e\0\0\0GSB")]
+        [InlineData("EDAT\u0014\0\0\0GSBPOINT\0\0\0\0")]
+        [InlineData("EDAT\u0016\0\0\0GSB_OVAL\u0002\0\0\0O1\0\0\0\0")]
+        public void OpeningADamagedFileKeepsTheWorkspaceAndReleasesTheFile(string content)
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllBytes(path, System.Text.Encoding.ASCII.GetBytes(content));
+            try
+            {
+                using (GSMainForm form = new GSMainForm())
+                {
+                    form.Show();
+                    Workspace ws = ((GeometryCanvas)form.Controls.Find("geometryCanvas1", true)[0]).Workspace;
+                    ws.Add(new PointObject(new Vector2D(1, 2), "Point1", Color.Red));
+                    string messageCaption = null;
+                    // Types the file's name into the open dialog, then answers the message box.
+                    EventHandler answer = delegate
+                    {
+                        Form dlg = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != form && f.Visible);
+                        if (null == dlg)
+                            return;
+                        Control[] all = Descendants(dlg).ToArray();
+                        ComboBox fileName = all.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                        if (null != fileName)
+                        {
+                            fileName.Text = path;
+                            all.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                        }
+                        else
+                        {
+                            messageCaption = dlg.Text;
+                            dlg.Close();
+                        }
+                    };
+                    Application.Idle += answer;
+                    form.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Name == "tsbOpenWorkspace").PerformClick();
+                    Application.Idle -= answer;
+                    Assert.Equal(form.Text, messageCaption);
+                    Assert.Same(ws, ((GeometryCanvas)form.Controls.Find("geometryCanvas1", true)[0]).Workspace);
+                }
+                new FileStream(path, FileMode.Create, FileAccess.Write).Dispose();
             }
             finally
             {

@@ -68,10 +68,10 @@ namespace GeometrySandbox.Drawers
             circlePen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 
             // The ellipse fills the square of centre ± radius mapped to pixels: centre (1,1) and
-            // edge (4,5) give radius 5 and corners (-4,-4) and (6,6).
+            // edge (4,5) give radius 5, upper left corner (-4,6) and lower right corner (6,-4).
             float radius = (m_edge - m_center).Length;
-            PointF ulCorner = gs.CartesianToPixel(m_center - new Vector2D(radius, radius));
-            PointF lrCorner = gs.CartesianToPixel(m_center + new Vector2D(radius, radius));
+            PointF ulCorner = gs.CartesianToPixel(m_center + new Vector2D(-radius, radius));
+            PointF lrCorner = gs.CartesianToPixel(m_center + new Vector2D(radius, -radius));
 
             g.DrawEllipse(circlePen, ulCorner.X, ulCorner.Y, lrCorner.X - ulCorner.X,
                           lrCorner.Y - ulCorner.Y);
