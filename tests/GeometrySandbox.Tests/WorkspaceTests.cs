@@ -104,7 +104,8 @@ namespace GeometrySandbox.Tests
                 using (GSMainForm form = new GSMainForm())
                 {
                     form.Show();
-                    Workspace ws = ((GeometryCanvas)form.Controls.Find("geometryCanvas1", true)[0]).Workspace;
+                    GeometryCanvas canvas = (GeometryCanvas)form.Controls.Find("geometryCanvas1", true)[0];
+                    Workspace ws = canvas.Workspace;
                     ws.Add(new PointObject(new Vector2D(1, 2), "Point1", Color.Red));
                     string messageCaption = null;
                     // Types the file's name into the open dialog, then answers the message box.
@@ -130,7 +131,7 @@ namespace GeometrySandbox.Tests
                     form.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Name == "tsbOpenWorkspace").PerformClick();
                     Application.Idle -= answer;
                     Assert.Equal(form.Text, messageCaption);
-                    Assert.Same(ws, ((GeometryCanvas)form.Controls.Find("geometryCanvas1", true)[0]).Workspace);
+                    Assert.Same(ws, canvas.Workspace);
                 }
                 new FileStream(path, FileMode.Create, FileAccess.Write).Dispose();
             }
