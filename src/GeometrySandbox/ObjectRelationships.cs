@@ -202,14 +202,14 @@ namespace GeometrySandbox
             // if both one and two are circles
             else if (one is CircleObject && two is CircleObject)
             {
-                float rad1pRad2 = ((CircleObject)one).Circle.Radius + ((CircleObject)two).Circle.Radius;
+                float radiusSum = ((CircleObject)one).Circle.Radius + ((CircleObject)two).Circle.Radius;
                 float dist = (((CircleObject)one).Circle.Center - ((CircleObject)two).Circle.Center).Length;
                 // Both lengths are rounded floats, so circles that touch differ by a rounding error.
-                if (Math.Abs(rad1pRad2 - dist) <= rad1pRad2 * 1e-6f)
+                if (Math.Abs(radiusSum - dist) <= radiusSum * 1e-6f)
                 {
                     return ret + "Circles lie tangent to each other (intersection at a single point)";
                 }
-                else if (rad1pRad2 > dist)
+                else if (radiusSum > dist)
                 {
                     return ret + "Circles have overlapping regions";
                 }

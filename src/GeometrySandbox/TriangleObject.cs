@@ -49,7 +49,7 @@ namespace GeometrySandbox
 
     public override void Render(Graphics canvas, GeometryCanvas gc)
     {
-      Pen blackPen = new Pen(Color, 2);
+      Pen pen = new Pen(Color, 2);
 
       // Vertices are mapped from Cartesian to pixel coordinates once and reused for the three
       // edges of the outline.
@@ -57,11 +57,11 @@ namespace GeometrySandbox
       PointF pt2 = gc.CartesianToPixel(m_tri.Pt2);
       PointF pt3 = gc.CartesianToPixel(m_tri.Pt3);
 
-      canvas.DrawLine(blackPen, pt1, pt2);
-      canvas.DrawLine(blackPen, pt2, pt3);
-      canvas.DrawLine(blackPen, pt3, pt1);
+      canvas.DrawLine(pen, pt1, pt2);
+      canvas.DrawLine(pen, pt2, pt3);
+      canvas.DrawLine(pen, pt3, pt1);
 
-      blackPen.Dispose();
+      pen.Dispose();
     }
 
     public Triangle2D Triangle

@@ -47,16 +47,16 @@ namespace TELSABEX
             // i'm trying to solve [m_u | m_v] x = pt - center
             float b1 = point.X - m_center.X;
             float b2 = point.Y - m_center.Y;
-            // rhs is the determinant of [u | v]; it is zero when u and v are parallel or either is
+            // det is the determinant of [u | v]; it is zero when u and v are parallel or either is
             // zero, and such a flat rectangle contains nothing.
-            float rhs = (m_u.X * m_v.Y) - (m_v.X * m_u.Y);
-            if (0f == rhs)
+            float det = (m_u.X * m_v.Y) - (m_v.X * m_u.Y);
+            if (0f == det)
             {
                 return false;
             }
 
-            float lambda1 = ((b1 * m_v.Y) - (m_v.X * b2)) / rhs;
-            float lambda2 = ((m_u.X * b2) - (b1 * m_u.Y)) / rhs;
+            float lambda1 = ((b1 * m_v.Y) - (m_v.X * b2)) / det;
+            float lambda2 = ((m_u.X * b2) - (b1 * m_u.Y)) / det;
             return (lambda1 >= -1.0f && lambda1 <= 1.0f && lambda2 >= -1.0f && lambda2 <= 1.0f);
         }
 
@@ -162,12 +162,12 @@ namespace TELSABEX
             List<LineSegment2D> otherEdges = polygon.GetEdges();
             foreach (LineSegment2D theirEdge in otherEdges)
             {
-                // fracRho only satisfies the ref parameter; its value is never read here.
-                float fracRho = 0.0f;
-                if (ourEdges[0].Intersects(theirEdge, ref fracRho)
-                    || ourEdges[1].Intersects(theirEdge, ref fracRho)
-                    || ourEdges[2].Intersects(theirEdge, ref fracRho)
-                    || ourEdges[3].Intersects(theirEdge, ref fracRho))
+                // fraction only satisfies the ref parameter; its value is never read here.
+                float fraction = 0.0f;
+                if (ourEdges[0].Intersects(theirEdge, ref fraction)
+                    || ourEdges[1].Intersects(theirEdge, ref fraction)
+                    || ourEdges[2].Intersects(theirEdge, ref fraction)
+                    || ourEdges[3].Intersects(theirEdge, ref fraction))
                 {
                     return true;
                 }

@@ -279,10 +279,10 @@ namespace TELSABEX
             List<LineSegment2D> edges1 = GetEdges();
             foreach (LineSegment2D edge2 in polygon.GetEdges())
             {
-                // The value that LineSegment2D.Intersects writes to outPt is not used here; only
+                // The value that LineSegment2D.Intersects writes to fraction is not used here; only
                 // the boolean result counts.
-                float outPt = 0;
-                if (edges1[0].Intersects(edge2, ref outPt) || edges1[1].Intersects(edge2, ref outPt) || edges1[2].Intersects(edge2, ref outPt))
+                float fraction = 0;
+                if (edges1[0].Intersects(edge2, ref fraction) || edges1[1].Intersects(edge2, ref fraction) || edges1[2].Intersects(edge2, ref fraction))
                 {
                     return true;
                 }
