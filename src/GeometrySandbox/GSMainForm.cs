@@ -84,7 +84,7 @@ namespace GeometrySandbox
 			{
 				tbMouseRelationship.Text = ObjectRelationships.GetString(
 			            geometryCanvas1.Workspace.AllObjects[cbAllObjs.SelectedIndex],
-			            new PointObject(new TELSABEX.Vector2D(x, y), string.Format("({0}, {1})", x, y), Color.Black));
+			            new PointObject(new Vector2D(x, y), string.Format("({0}, {1})", x, y), Color.Black));
 			}
 			else
 			{
@@ -216,7 +216,7 @@ namespace GeometrySandbox
 			e.DrawBackground();
 			Brush brush = new SolidBrush(geometryCanvas1.Workspace.AllObjects[e.Index].Color);
 			Brush fontColor = new SolidBrush(Color.Black);
-			e.Graphics.DrawString(name, cbAllObjs.Font, fontColor, new PointF((float)e.Bounds.X, (float)e.Bounds.Y));
+			e.Graphics.DrawString(name, cbAllObjs.Font, fontColor, new PointF(e.Bounds.X, e.Bounds.Y));
 			Rectangle colorBounds = e.Bounds;
 			colorBounds.X = e.Bounds.Right - 32;
 			colorBounds.Width = 32;
@@ -316,7 +316,6 @@ namespace GeometrySandbox
 			}
 			cbAllObjs.Items.Clear();
 			geometryCanvas1.Workspace = opened;
-			geometryCanvas1.Workspace = geometryCanvas1.Workspace;
 			AddAndUpdate(null);
 		}
 

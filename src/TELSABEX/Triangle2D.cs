@@ -10,8 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Math = System.Math;
-
 namespace TELSABEX
 {
     /// <summary>
@@ -177,7 +175,7 @@ namespace TELSABEX
             float s1len = (Pt1 - Pt2).LengthSquared;
             float s2len = (Pt2 - Pt3).LengthSquared;
             float s3len = (Pt3 - Pt1).LengthSquared;
-            float max = (float)Math.Max(Math.Max(s1len, s2len), s3len);
+            float max = Math.Max(Math.Max(s1len, s2len), s3len);
 
             // Ties go to Pt1-Pt2, then to Pt2-Pt3; PointOppositeLongestSide uses the same order,
             // so both pick the same edge.
@@ -196,7 +194,6 @@ namespace TELSABEX
                 outPt1 = Pt3;
                 outPt2 = Pt1;
             }
-            return;
         }
 
         /// <summary>
@@ -418,7 +415,7 @@ namespace TELSABEX
                 float s1len = (Pt1 - Pt2).LengthSquared;
                 float s2len = (Pt2 - Pt3).LengthSquared;
                 float s3len = (Pt3 - Pt1).LengthSquared;
-                float max = (float)Math.Max(Math.Max(s1len, s2len), s3len);
+                float max = Math.Max(Math.Max(s1len, s2len), s3len);
 
                 if (s1len == max)
                     return Pt3;

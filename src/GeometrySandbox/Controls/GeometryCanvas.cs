@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using TELSABEX;
 using System.Drawing;
@@ -169,8 +168,7 @@ namespace GeometrySandbox.Controls
             }
 
 
-            List<GeometryObject> curobjs = m_ws.AllObjects;
-            foreach (GeometryObject obj in curobjs)
+            foreach (GeometryObject obj in m_ws.AllObjects)
             {
                 obj.Render(e.Graphics, this);
             }
@@ -207,8 +205,8 @@ namespace GeometrySandbox.Controls
                 );
             if (snapToGrid)
             {
-                coord.X = (float)Math.Round((double)(coord.X * m_grid)) / m_grid;
-                coord.Y = (float)Math.Round((double)(coord.Y * m_grid)) / m_grid;
+                coord.X = (float)Math.Round(coord.X * m_grid) / m_grid;
+                coord.Y = (float)Math.Round(coord.Y * m_grid) / m_grid;
             }
             return coord;
         }

@@ -40,7 +40,7 @@ namespace GeometrySandbox.Drawers
                     return null;
             	
             	float radius = (m_center - new Vector2D(x, y)).Length;
-                return new CircleObject(new TELSABEX.Circle2D(m_center, radius), m_name, m_clr);
+                return new CircleObject(new Circle2D(m_center, radius), m_name, m_clr);
             }
         }
 
